@@ -200,14 +200,19 @@ namespace MidaRix
                     gnPort      = nPort;
                 }
 
-                // Only one retry timer is created per instance. Later Init calls just update the
-                // target, and the next retry uses it.
+                // Each Init replaces the retry timer, so a connect after a disconnect starts
+                // retrying again with the current target.
                 if (InitTCPConnection == null)
                 {	        
                     // First connect attempt after 5 s, then a new attempt every 10 s until the
                     // connected status disposes the timer.
                     InitTCPConnection = new CTimer(InitialzeTCP, null, 5000, 10000);
             }
+                else
+                {
+                    InitTCPConnection.Dispose();
+                    InitTCPConnection = new CTimer(InitialzeTCP, null, 5000, 10000);
+                }
             }
             catch (Exception e)
             {
@@ -357,6 +362,7 @@ namespace MidaRix
                         // resets the unanswered-send counter. SendData and SetupData use that
                         // counter to judge whether the device is responding.
                         gnSendDataCounter = 0;
+                        ReconnectionEstablished();
                         ProcessFeedback(gsReceiveBuffer);
                         gsReceiveBuffer = "";
                     }
@@ -474,7 +480,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["device"]["identity"]["product"] != null)
+                        else if (Doc.SelectToken("osc.error[0].device.identity.product") != null)
                         {    
                             if ((int)Doc["osc"]["error"][0]["device"]["identity"]["product"][0] == 310)
                             {   
@@ -491,7 +497,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["device"]["identity"]["version"] != null)
+                        else if (Doc.SelectToken("osc.error[0].device.identity.version") != null)
                         {        
                             if ((int)Doc["osc"]["error"][0]["device"]["identity"]["version"][0] == 310)
                             {   
@@ -508,7 +514,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["device"]["identity"]["serial"] != null)
+                        else if (Doc.SelectToken("osc.error[0].device.identity.serial") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["device"]["identity"]["serial"][0] == 310)
                             {   
@@ -559,7 +565,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["device"]["identification"]["visual"] != null)
+                        else if (Doc.SelectToken("osc.error[0].device.identification.visual") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["device"]["identification"]["visual"][0] == 310)
                             {
@@ -576,7 +582,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["device"]["led"]["brightness"] != null)
+                        else if (Doc.SelectToken("osc.error[0].device.led.brightness") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["device"]["led"]["brightness"][0] == 310)
                             {
@@ -593,7 +599,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["device"]["led"]["custom"] != null)
+                        else if (Doc.SelectToken("osc.error[0].device.led.custom") != null)
                         {
                             // Colour and active are checked independently, so one error message
                             // can handle both custom-LED properties.
@@ -632,7 +638,7 @@ namespace MidaRix
                                 }
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["device"]["led"]["mic_on"] != null)
+                        else if (Doc.SelectToken("osc.error[0].device.led.mic_on") != null)
                         {    
                             if ((int)Doc["osc"]["error"][0]["device"]["led"]["mic_on"]["color"][0] == 310)
                             {
@@ -649,7 +655,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if  (Doc["osc"]["error"][0]["device"]["led"]["mic_mute"] != null)
+                        else if  (Doc.SelectToken("osc.error[0].device.led.mic_mute") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["device"]["led"]["mic_mute"]["color"][0] == 310)
                             {
@@ -686,7 +692,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["audio"]["equalizer"]["preset"] != null)
+                        else if (Doc.SelectToken("osc.error[0].audio.equalizer.preset") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["audio"]["equalizer"]["preset"][0] == 310)
                             {
@@ -706,7 +712,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["audio"]["equalizer"]["custom"] != null)
+                        else if (Doc.SelectToken("osc.error[0].audio.equalizer.custom") != null)
                         {    
                             if ((int)Doc["osc"]["error"][0]["audio"]["equalizer"]["custom"][0] == 310)
                             {   
@@ -731,7 +737,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["audio"]["exclusion"]["active"] != null)
+                        else if (Doc.SelectToken("osc.error[0].audio.exclusion.active") != null)
                         {    
                             if ((int)Doc["osc"]["error"][0]["audio"]["exclusion"]["active"][0] == 310)
                             {
@@ -752,7 +758,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["audio"]["out1"]["attenuation"] != null)
+                        else if (Doc.SelectToken("osc.error[0].audio.out1.attenuation") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["audio"]["out1"]["attenuation"][0] == 310)
                             {
@@ -769,7 +775,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["audio"]["source_detection"]["threshold"] != null)
+                        else if (Doc.SelectToken("osc.error[0].audio.source_detection.threshold") != null)
                         {  
                             if ((int)Doc["osc"]["error"][0]["audio"]["source_detection"]["threshold"][0] == 310)
                             {
@@ -786,7 +792,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["audio"]["voice_lift"]["active"] != null)
+                        else if (Doc.SelectToken("osc.error[0].audio.voice_lift.active") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["audio"]["voice_lift"]["active"][0] == 310)
                             {
@@ -803,7 +809,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["audio"]["priority"]["active"] != null)
+                        else if (Doc.SelectToken("osc.error[0].audio.priority.active") != null)
                         {
               
                             if ((int)Doc["osc"]["error"][0]["audio"]["priority"]["active"][0] == 310)
@@ -824,7 +830,7 @@ namespace MidaRix
                     }
                     else if (Doc["osc"]["error"][0]["m"] != null)
                     {
-                        if (Doc["osc"]["error"][0]["m"]["beam"]["elevation"] != null)
+                        if (Doc.SelectToken("osc.error[0].m.beam.elevation") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["m"]["beam"]["elevation"][0] == 310)
                             {
@@ -841,7 +847,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["m"]["beam"]["azimuth"] != null)
+                        else if (Doc.SelectToken("osc.error[0].m.beam.azimuth") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["m"]["beam"]["azimuth"][0] == 310)
                             {
@@ -858,7 +864,7 @@ namespace MidaRix
                                 this.CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (Doc["osc"]["error"][0]["m"]["in1"]["peak"] != null)
+                        else if (Doc.SelectToken("osc.error[0].m.in1.peak") != null)
                         {
                             if ((int)Doc["osc"]["error"][0]["m"]["in1"]["peak"][0] == 310)
                             {
@@ -879,13 +885,13 @@ namespace MidaRix
                             }
                         }
                     }
-                    else if (Doc["osc"]["error"][0]["osc"]["state"]["subscribe"] != null)
+                    else if (Doc.SelectToken("osc.error[0].osc.state.subscribe") != null)
                     {
                         // A subscribe error holds the code at index 0 and, when present, the
                         // failing command text at index 1. For example, code 404 with command "x"
                         // gives "Error #404 for command x". A code of 0 or less produces no error
                         // event.
-                        if ((int)Doc["osc"]["error"][0]["osc"]["state"]["subscribe"][0] > 0 && (string)Doc["osc"]["error"][0]["osc"]["state"]["subscribe"][1] != null)
+                        if ((int)Doc["osc"]["error"][0]["osc"]["state"]["subscribe"][0] > 0 && (string)Doc.SelectToken("osc.error[0].osc.state.subscribe[1]") != null)
                         {
                         OSCError = "Error #" + Convert.ToString((int)Doc["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + " for command " + Convert.ToString(Doc["osc"]["error"][0]["osc"]["state"]["subscribe"][1]);
                         this.CustomSocketOSCError(this, new EventArgs());
@@ -898,8 +904,8 @@ namespace MidaRix
 			}
                     else
                     {
-                        // An osc message that is neither init nor error is passed on only as a
-                        // generic receive event.
+                        // An osc error on a path none of the branches above names is passed on
+                        // only as a generic receive event.
                         this.CustomSocketReceive(this, new EventArgs());
                     } 
                 }
@@ -1152,8 +1158,8 @@ namespace MidaRix
 						
 						}
                 // From the eleventh send without any received line, every send reports
-                // not-communicating again. Communicating goes back to 1 only when the socket
-                // reconnects, through SocketStatusChange.
+                // not-communicating again. Communicating goes back to 1 when the socket
+                // reconnects, through SocketStatusChange, or with the next received line.
                 if (gnSendDataCounter > 10)
                 {
                     nCommunicating = 0;
@@ -1375,8 +1381,8 @@ namespace MidaRix
         public void SetSubscriptions()
         {
             // Recreating the timer restarts the 30 s setup cadence with its first tick after 1 s.
-            // gnSetupDataCycle keeps its value, so the next step follows from where the sequence
-            // was.
+            // gnSetupDataCycle is reset, so the sequence starts again from its first step.
+            gnSetupDataCycle = 0;
             if(tMainSetup == null) tMainSetup = new CTimer(SetupData, null, 1000, 30000);
             else
             {

@@ -1,5 +1,4 @@
 using Crestron.SimplSharp;                          	// For Basic SIMPL# Classes
-using Crestron.SimplSharp.Reflection;
 
 namespace WelnoVan
 {
