@@ -1,5 +1,7 @@
 // The communication watchdog and the device's error reports, with a scripted peer in place of the device.
 using System;
+using System.Text;
+using System.Threading;
 using MidaRix;
 using Xunit;
 
@@ -43,6 +45,20 @@ namespace Tests
             module.WaitFor("ISCOMMUNICATING", "0");
             device.Send(@"{""device"":{""name"":""Back""}}");
             module.WaitFor("ISCOMMUNICATING", "1");
+        }
+
+        /// <summary>
+        /// A line that comes in two reads, cut inside a character, is parsed once it is whole.
+        /// </summary>
+        [Fact]
+        public void LineSplitAcrossTwoReadsIsJoined()
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(@"{""device"":{""name"":""Küche""}}" + "\r\n");
+            int nCut = Array.IndexOf(bytes, (byte)0xC3) + 1;
+            device.Write(bytes, 0, nCut);
+            Thread.Sleep(500);
+            device.Write(bytes, nCut, bytes.Length - nCut);
+            module.WaitFor("DEVICE_NAME", "Küche");
         }
 
         [Fact]

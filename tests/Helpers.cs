@@ -134,7 +134,12 @@ namespace Tests
         public void Send(string sLine)
         {
             byte[] bytes = Encoding.ASCII.GetBytes(sLine + "\r\n");
-            client.GetStream().Write(bytes, 0, bytes.Length);
+            Write(bytes, 0, bytes.Length);
+        }
+
+        public void Write(byte[] bytes, int nOffset, int nCount)
+        {
+            client.GetStream().Write(bytes, nOffset, nCount);
         }
     }
 }

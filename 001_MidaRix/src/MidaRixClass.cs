@@ -71,6 +71,12 @@ namespace MidaRix
         private string[] stringSeparators = new string[] { "\r\n", "\n\n" };
 
         public string gsReceiveBuffer;
+        /// <summary>
+        /// The text after the last line ending received so far, and the bytes of a character that
+        /// a read cut in two. The next read completes them.
+        /// </summary>
+        private string gsPartialLine = "";
+        private Decoder gRXDecoder = Encoding.UTF8.GetDecoder();
         public ushort SocketGetStatus;
 
         public short gnCounter = 0;
@@ -264,9 +270,10 @@ namespace MidaRix
             SocketGetStatus = (ushort)clientSocketStatus;
             try
             {
-            // A lost connection recreates the retry timer. The first reconnect attempt comes after
-            // 5 s, then one every 10 s until a connected status disposes the timer.
-            if (SocketGetStatus == ETH_STATUS_NO_CONNECT)
+            // A lost connection, closed by the device or with the link down, recreates the retry
+            // timer. The first reconnect attempt comes after 5 s, then one every 10 s until a
+            // connected status disposes the timer.
+            if (SocketGetStatus == ETH_STATUS_NO_CONNECT || SocketGetStatus == ETH_STATUS_CONNECTION_BROKEN_REMOTELY || SocketGetStatus == ETH_STATUS_CABLE_UNPLUGGED)
             {
                 if (InitTCPConnection == null)
                 {	        
@@ -290,8 +297,10 @@ namespace MidaRix
                 }
 
                 // Each new connection restarts the setup sequence so that subscriptions are
-                // renewed on the fresh socket.
+                // renewed on the fresh socket, and drops a partial line left by the last one.
                 SetSubscriptions();
+                gsPartialLine = "";
+                gRXDecoder.Reset();
 
                 nCommunicating = 1;
                 this.CustomSocketCommunicating(this, new EventArgs());
@@ -340,14 +349,19 @@ namespace MidaRix
             // Only the first rxSize bytes are cleared, which is the part just copied out. This
             // keeps a shorter later read from seeing leftovers from this one.
             Array.Clear(client.IncomingDataBuffer, 0, rxSize);
-            // With rxSize 0 this yields an empty string, so no line is processed and receiving is
-            // simply re-armed.
-            string sRXBuff = System.Text.Encoding.UTF8.GetString(bytes, 0, rxSize); 
+            // With rxSize 0 this adds no text, so no line is processed and receiving is simply
+            // re-armed. The decoder keeps the bytes of a character cut in two for the next read.
+            char[] chars = new char[gRXDecoder.GetCharCount(bytes, 0, rxSize)];
+            gRXDecoder.GetChars(bytes, 0, rxSize, chars, 0);
+            string sRXBuff = gsPartialLine + new string(chars); 
             		
             // Messages are expected to end in CRLF or a blank line. Each piece is parsed on its
             // own as one JSON object. A piece that is not a complete object fails in
-            // JObject.Parse, and that exception is logged inside ProcessFeedback.
+            // JObject.Parse, and that exception is logged inside ProcessFeedback. The last piece
+            // has no line ending yet: it is kept for the next read to complete.
             lines = System.Text.RegularExpressions.Regex.Split(sRXBuff, "\r\n|\n\n");
+            gsPartialLine = lines[lines.Length - 1];
+            lines[lines.Length - 1] = "";
 				
             foreach (var line in lines)
             {

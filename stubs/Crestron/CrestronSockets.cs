@@ -13,6 +13,7 @@ namespace Crestron.SimplSharp.CrestronSockets
         SOCKET_STATUS_NO_CONNECT = 0,
         SOCKET_STATUS_CONNECTED = 2,
         SOCKET_STATUS_CONNECT_FAILED = 3,
+        SOCKET_STATUS_BROKEN_REMOTELY = 4,
         SOCKET_STATUS_BROKEN_LOCALLY = 5
     }
 
@@ -22,8 +23,9 @@ namespace Crestron.SimplSharp.CrestronSockets
 
     /// <summary>
     /// Reports CONNECTED when a connection is made, CONNECT_FAILED when an attempt fails,
-    /// NO_CONNECT when an open link is lost and BROKEN_LOCALLY after DisconnectFromServer. The
-    /// status changes before the status event and the callbacks run. Dispose raises nothing.
+    /// BROKEN_REMOTELY when the far end closes or breaks an open link and BROKEN_LOCALLY after
+    /// DisconnectFromServer. The status changes before the status event and the callbacks run.
+    /// Dispose raises nothing.
     /// </summary>
     public class TCPClient
     {
@@ -81,7 +83,7 @@ namespace Crestron.SimplSharp.CrestronSockets
                 }
                 if (bytesRead == 0 && ClientStatus == SocketStatus.SOCKET_STATUS_CONNECTED)
                 {
-                    SetStatus(SocketStatus.SOCKET_STATUS_NO_CONNECT);
+                    SetStatus(SocketStatus.SOCKET_STATUS_BROKEN_REMOTELY);
                 }
                 if (!disposed) callback(this, bytesRead);
             });
