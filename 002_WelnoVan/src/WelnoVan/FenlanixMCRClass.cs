@@ -7,16 +7,16 @@ namespace WelnoVan
         /// </summary>
         public event System.EventHandler CustomSocketRX4RFSignal
         {
-            // Adds the handler to the private delegate field cn rather than letting the compiler
-            // generate the field, so every add and remove in this class is written out by hand and
-            // must name the matching field.
+            // Adds the handler to the private delegate field customSocketRX4RFSignal rather than
+            // letting the compiler generate the field, so every add and remove in this class is
+            // written out by hand and must name the matching field.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cn += value; }
+            add { customSocketRX4RFSignal += value; }
             // MethodImplOptions.Synchronized locks on this instance, so add and remove on every
             // event of one object are serialized against each other; any other code that locks on
             // this object shares that same lock.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cn -= value; }
+            remove { customSocketRX4RFSignal -= value; }
         }
 
         /// <summary>
@@ -28,11 +28,12 @@ namespace WelnoVan
             // combines and writes back; without the lock two threads subscribing at once could
             // lose one handler.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { co += value; }
+            add { customSocketRX4Pairing += value; }
             // Removing a handler that was never added leaves the list unchanged, and removing the
-            // last one sets co to null, so code that raises this event must check for null first.
+            // last one sets customSocketRX4Pairing to null, so code that raises this event must
+            // check for null first.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { co -= value; }
+            remove { customSocketRX4Pairing -= value; }
         }
 
         /// <summary>
@@ -41,11 +42,11 @@ namespace WelnoVan
         public event System.EventHandler CustomSocketRX4MuteMode
         {
             // Each event keeps its own field; subscribing to mute mode never affects the mute
-            // state list held in cq.
+            // state list held in customSocketRX4MuteState.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cp += value; }
+            add { customSocketRX4MuteMode += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cp -= value; }
+            remove { customSocketRX4MuteMode -= value; }
         }
 
         /// <summary>
@@ -53,12 +54,12 @@ namespace WelnoVan
         /// </summary>
         public event System.EventHandler CustomSocketRX4MuteState
         {
-            // Delegates are immutable, so a copy of cq taken before raising the event keeps
-            // working even if a handler is removed at the same moment.
+            // Delegates are immutable, so a copy of customSocketRX4MuteState taken before raising
+            // the event keeps working even if a handler is removed at the same moment.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cq += value; }
+            add { customSocketRX4MuteState += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cq -= value; }
+            remove { customSocketRX4MuteState -= value; }
         }
 
         /// <summary>
@@ -69,9 +70,9 @@ namespace WelnoVan
             // Adding the same handler twice puts it in the list twice, and it is then called twice
             // per raise; one remove drops only the last occurrence.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cr += value; }
+            add { customSocketRX4LowCut += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cr -= value; }
+            remove { customSocketRX4LowCut -= value; }
         }
 
         /// <summary>
@@ -82,9 +83,9 @@ namespace WelnoVan
             // The lock covers only the add itself; raising the event is not synchronized here, so
             // a handler added just before a raise may or may not be called on it.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cs += value; }
+            add { customSocketRX4LED += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cs -= value; }
+            remove { customSocketRX4LED -= value; }
         }
 
         /// <summary>
@@ -92,12 +93,12 @@ namespace WelnoVan
         /// </summary>
         public event System.EventHandler CustomSocketRX4EquPreset
         {
-            // Events for receiver channel 4 use the fields cn through cx, in the order they are
-            // declared.
+            // Events for receiver channel 4 use the fields customSocketRX4RFSignal through
+            // customSocketRX4OutLevelDb, in the order they are declared.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { ct += value; }
+            add { customSocketRX4EquPreset += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { ct -= value; }
+            remove { customSocketRX4EquPreset -= value; }
         }
 
         /// <summary>
@@ -107,9 +108,9 @@ namespace WelnoVan
         {
             // Adding null is allowed and leaves the handler list as it was.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cu += value; }
+            add { customSocketRX4EQLevels += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cu -= value; }
+            remove { customSocketRX4EQLevels -= value; }
         }
 
         /// <summary>
@@ -120,9 +121,9 @@ namespace WelnoVan
             // The same pattern is used for every event, so a new event needs its own field plus a
             // synchronized add and remove that pair with it.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cv += value; }
+            add { customSocketRX4Visual += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cv -= value; }
+            remove { customSocketRX4Visual -= value; }
         }
 
         /// <summary>
@@ -131,11 +132,11 @@ namespace WelnoVan
         public event System.EventHandler CustomSocketRX4Warnings
         {
             // Subscribers for warnings are kept apart from those for the output level, which live
-            // in cx.
+            // in customSocketRX4OutLevelDb.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cw += value; }
+            add { customSocketRX4Warnings += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cw -= value; }
+            remove { customSocketRX4Warnings -= value; }
         }
 
         /// <summary>
@@ -146,9 +147,9 @@ namespace WelnoVan
             // Output level in dB is the last receiver event; the fields after this one belong to
             // the transmitter.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cx += value; }
+            add { customSocketRX4OutLevelDb += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cx -= value; }
+            remove { customSocketRX4OutLevelDb -= value; }
         }
 
         /// <summary>
@@ -156,11 +157,11 @@ namespace WelnoVan
         /// </summary>
         public event System.EventHandler CustomSocketTX4Active
         {
-            // Events for the transmitter use the fields cy through dd.
+            // Events for the transmitter use the fields customSocketTX4Active through customSocketTX4AGC.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cy += value; }
+            add { customSocketTX4Active += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cy -= value; }
+            remove { customSocketTX4Active -= value; }
         }
 
         /// <summary>
@@ -171,9 +172,9 @@ namespace WelnoVan
             // Swapping a field name between two events would send subscribers to the wrong
             // notification without any compile error, because every field has the same type.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { cz += value; }
+            add { customSocketTX4DeviceType += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { cz -= value; }
+            remove { customSocketTX4DeviceType -= value; }
         }
 
         /// <summary>
@@ -184,9 +185,9 @@ namespace WelnoVan
             // The battery gauge, lifetime and bars events each keep their own field, so each must
             // be subscribed to separately.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { da += value; }
+            add { customSocketTX4BatGauge += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { da -= value; }
+            remove { customSocketTX4BatGauge -= value; }
         }
 
         /// <summary>
@@ -195,9 +196,9 @@ namespace WelnoVan
         public event System.EventHandler CustomSocketTX4BatLifetime
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { db += value; }
+            add { customSocketTX4BatLifetime += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { db -= value; }
+            remove { customSocketTX4BatLifetime -= value; }
         }
 
         /// <summary>
@@ -206,9 +207,9 @@ namespace WelnoVan
         public event System.EventHandler CustomSocketTX4BatBars
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { dc += value; }
+            add { customSocketTX4BatBars += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { dc -= value; }
+            remove { customSocketTX4BatBars -= value; }
         }
 
         /// <summary>
@@ -216,11 +217,11 @@ namespace WelnoVan
         /// </summary>
         public event System.EventHandler CustomSocketTX4AGC
         {
-            // The automatic gain event uses dd, the last field in the sequence.
+            // The automatic gain event uses customSocketTX4AGC, the last field in the sequence.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { dd += value; }
+            add { customSocketTX4AGC += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { dd -= value; }
+            remove { customSocketTX4AGC -= value; }
         }
     }
 }

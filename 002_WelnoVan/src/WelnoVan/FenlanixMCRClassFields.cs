@@ -3,22 +3,22 @@ namespace WelnoVan
 {
     public partial class FenlanixMCRClass
     {
-        private System.EventHandler cn;
-        private System.EventHandler co;
-        private System.EventHandler cp;
-        private System.EventHandler cq;
-        private System.EventHandler cr;
-        private System.EventHandler cs;
-        private System.EventHandler ct;
-        private System.EventHandler cu;
-        private System.EventHandler cv;
-        private System.EventHandler cw;
-        private System.EventHandler cx;
-        private System.EventHandler cy;
-        private System.EventHandler cz;
-        private System.EventHandler da;
-        private System.EventHandler db;
-        private System.EventHandler dc;
-        private System.EventHandler dd;
+        private System.EventHandler customSocketRX4RFSignal;
+        private System.EventHandler customSocketRX4Pairing;
+        private System.EventHandler customSocketRX4MuteMode;
+        private System.EventHandler customSocketRX4MuteState;
+        private System.EventHandler customSocketRX4LowCut;
+        private System.EventHandler customSocketRX4LED;
+        private System.EventHandler customSocketRX4EquPreset;
+        private System.EventHandler customSocketRX4EQLevels;
+        private System.EventHandler customSocketRX4Visual;
+        private System.EventHandler customSocketRX4Warnings;
+        private System.EventHandler customSocketRX4OutLevelDb;
+        private System.EventHandler customSocketTX4Active;
+        private System.EventHandler customSocketTX4DeviceType;
+        private System.EventHandler customSocketTX4BatGauge;
+        private System.EventHandler customSocketTX4BatLifetime;
+        private System.EventHandler customSocketTX4BatBars;
+        private System.EventHandler customSocketTX4AGC;
     }
 }
