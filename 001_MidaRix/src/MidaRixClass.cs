@@ -240,9 +240,9 @@ namespace MidaRix
                 if (client != null)
                 {
                     client.Dispose();
-                    client = new TCPClient(gsIPAddress, gnPort, 64000);
+                    client = new TCPClient(gsIPAddress, gnPort, gnBufferSize);
                 }
-                else client = new TCPClient(gsIPAddress, gnPort, 64000); 
+                else client = new TCPClient(gsIPAddress, gnPort, gnBufferSize); 
 
                 client.SocketStatusChange += new TCPClientSocketStatusChangeEventHandler(SocketStatusChange);
                 // A timeout of 0 leaves send and receive waiting with no time limit, and loss of
