@@ -91,7 +91,7 @@ namespace MidaRix
         /// Slots 1..7 hold the seven custom EQ bands that SetAudioEQLevel sends, and slot 0 is not
         /// part of the command.
         /// </summary>
-        private short[] nArray = new short[8]; //array used for converting EQ data
+        private short[] gnAudioEQLevels = new short[8]; //array used for converting EQ data
 
         private string[] lines;
         private ushort gnPollDataCycle;
@@ -123,7 +123,7 @@ namespace MidaRix
         private string cmdSubTruVoiceLift = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""audio"":{""voice_lift"":{""active"":null}}}]}}}";
         private string cmdSetTruVoiceLiftTrue = @"{""audio"":{""voice_lift"":{""active"":true}}}";
         private string cmdSetTruVoiceLiftFalse = @"{""audio"":{""voice_lift"":{""active"":false}}}";
-        private string cmdSetAudioEQReset = @"{""device"":{""restore"":""AUDIO_DEFAULTS""}}";
+        private string cmdSetAudioReset = @"{""device"":{""restore"":""AUDIO_DEFAULTS""}}";
         private string cmdSetAudioMuteSwitchTrue = @"{""audio"":{""mute"":true}}";
         private string cmdSetAudioMuteSwitchFalse = @"{""audio"":{""mute"":false}}";
         private string cmdSubBeamElevation = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""m"":{""beam"":{""elevation"":null}}}]}}}";
@@ -1636,21 +1636,21 @@ namespace MidaRix
             {
                 // Index 0 is a placeholder so that nChannel can be used directly as a 1-based
                 // channel number.
-                string[] nEQCustomString = {"", "null", "null", "null", "null", "null" };
+                string[] sZoneStates = {"", "null", "null", "null", "null", "null" };
 
                 if (nData == 1)
                 {
-                    nEQCustomString[nChannel] = "true";
+                    sZoneStates[nChannel] = "true";
                 }
-                else nEQCustomString[nChannel] = "false";
+                else sZoneStates[nChannel] = "false";
 
                 // Builds a five-element array in which only the chosen channel carries true or
                 // false and every other element is null. Channels 1 to 5 map to array positions 1
                 // to 5, and slot 0 is never sent. For example, nChannel 3 with nData 1 produces
                 // "active":[null,null,true,null,null,]. A channel outside 0..5 throws
                 // IndexOutOfRangeException, which the catch logs, and nothing is sent.
-                string data = @"{""audio"":{""exclusion"":{""active"":[" + nEQCustomString[1] + "," + nEQCustomString[2] + "," + nEQCustomString[3] + 
-                    "," + nEQCustomString[4] + "," + nEQCustomString[5] + ",]}}}";
+                string data = @"{""audio"":{""exclusion"":{""active"":[" + sZoneStates[1] + "," + sZoneStates[2] + "," + sZoneStates[3] + 
+                    "," + sZoneStates[4] + "," + sZoneStates[5] + ",]}}}";
               SendData(data);
         }
             catch (Exception e)
@@ -1712,7 +1712,7 @@ namespace MidaRix
             try
             {
             {
-                SendData(cmdSetAudioEQReset);
+                SendData(cmdSetAudioReset);
             }
         }
             catch (Exception e)
@@ -1756,16 +1756,16 @@ namespace MidaRix
         {
             try
             {
-                // nArray keeps its values between calls, so each command sends all seven bands.
-                // These are the stored values for slots 1..7, starting at 0, with only the chosen
-                // slot updated. For example, after SetAudioEQLevel(2, 4) on a fresh instance the
+                // gnAudioEQLevels keeps its values between calls, so each command sends all seven
+                // bands. These are the stored values for slots 1..7, starting at 0, with only the
+                // chosen slot updated. For example, after SetAudioEQLevel(2, 4) on a fresh instance the
                 // list is 0,4,0,0,0,0,0. Slot 0 can be written but is never sent. A channel above
                 // 7 or below 0 throws, which the catch logs, and nothing is sent.
-                nArray[nChannel] = nData;
+                gnAudioEQLevels[nChannel] = nData;
 
-            string data = @"{""audio"":{""equalizer"":{""custom"":[" + Convert.ToString(nArray[1]) + "," + Convert.ToString(nArray[2]) + "," +
-                Convert.ToString(nArray[3]) + "," + Convert.ToString(nArray[4]) + "," + Convert.ToString(nArray[5]) + "," + Convert.ToString(nArray[6]) + 
-                "," + Convert.ToString(nArray[7]) +",]}}}";
+            string data = @"{""audio"":{""equalizer"":{""custom"":[" + Convert.ToString(gnAudioEQLevels[1]) + "," + Convert.ToString(gnAudioEQLevels[2]) + "," +
+                Convert.ToString(gnAudioEQLevels[3]) + "," + Convert.ToString(gnAudioEQLevels[4]) + "," + Convert.ToString(gnAudioEQLevels[5]) + "," + Convert.ToString(gnAudioEQLevels[6]) + 
+                "," + Convert.ToString(gnAudioEQLevels[7]) +",]}}}";
 
               SendData(data);
         }
