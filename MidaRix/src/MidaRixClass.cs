@@ -263,10 +263,8 @@ namespace MidaRix
 
         public void SocketStatusChange(TCPClient client, SocketStatus clientSocketStatus)
         {
-            // The previous status is read before being overwritten with the numeric value of the
-            // new SocketStatus. That numeric value is what the ETH_STATUS constants are compared
-            // against.
-            ushort nCurrentSocketStatus = SocketGetStatus;
+            // The status is stored as the numeric value of the new SocketStatus. That numeric value
+            // is what the ETH_STATUS constants are compared against.
             SocketGetStatus = (ushort)clientSocketStatus;
             try
             {
